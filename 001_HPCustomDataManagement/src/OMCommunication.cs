@@ -989,8 +989,8 @@ namespace HPCustomDataManagement
                     {
                         item.ImageIndex = GetIconIndex(item);
                         omcForm.ListView.Items.Add(item);
+                        count++;
                     }
-                    count++;
                 }
                 SetStatusMessage(string.Format("Clear Look for String, showing {0} entry(ies).", count));
             }
@@ -1091,7 +1091,7 @@ namespace HPCustomDataManagement
                 item.ImageIndex = GetIconIndex(item);
                 omcForm.ListView.Items.Add(item);
             }
-            SetStatusMessage(string.Format("Sorted column({0}) {1}.", column, direction ? "Descending" : "Ascending"));
+            SetStatusMessage(string.Format("Sorted column({0}) {1}.", column, direction ? "Ascending" : "Descending"));
         }
 
         void SetStatusMessage(string message)
