@@ -16,10 +16,14 @@ namespace Tests
     {
         static readonly string toolFolder = new openSSL().installationFolder.Replace('\\', '/');
 
-        static string Run(string fileName, string arguments)
+        static string Run(string fileName, string arguments, string registry = null)
         {
             ProcessStartInfo info = new ProcessStartInfo(fileName, arguments);
             info.UseShellExecute = false;
+            if (registry != null)
+            {
+                info.EnvironmentVariables["MONO_REGISTRY_PATH"] = registry;
+            }
             info.RedirectStandardOutput = true;
             using (Process process = Process.Start(info))
             {
@@ -29,9 +33,9 @@ namespace Tests
             }
         }
 
-        static string RunTool(string arguments)
+        static string RunTool(string arguments, string registry = null)
         {
-            return Run("mono", "\"" + typeof(openSSL).Assembly.Location + "\" " + arguments);
+            return Run("mono", "\"" + typeof(openSSL).Assembly.Location + "\" " + arguments, registry);
         }
 
         // What openssl itself says of the certificate in the tool folder, e.g. "serial=8412...".
@@ -97,7 +101,11 @@ namespace Tests
 
             Assert.StartsWith("Unable to open public key process.", output);
             Assert.False(File.Exists(Path.Combine(folder, "certdata.txt")));
-            Directory.Delete(folder);
+            // Where the tool isn't installed, its registry keys are missing and /path alone names
+            // the folder.
+            output = RunTool("/display /path \"" + folder + "\"", Path.Combine(folder, "registry"));
+            Assert.StartsWith("Unable to open public key process.", output);
+            Directory.Delete(folder, true);
         }
 
         [Fact]

@@ -371,24 +371,27 @@ namespace HPCustomDataManagement
                 // save to XML file
                 XmlSerializer serializer = new XmlSerializer(typeof(HPServerPropertiesList));
                 // StreamWriter creates the file or overwrites an existing one.
-                TextWriter textWriter = new StreamWriter(fileName);
-                HPServerPropertiesList hPServerPropertiesList = new HPServerPropertiesList();
-                // The array is sized to all items read, so filtered-out servers are saved as well.
-                hPServerPropertiesList.HPServerList = new HPServerProperties[sortedList.Values.Count];
-
-                int serverCount = 0;
-                // Items are written in sortedList key order, which is alphabetical by display
-                // name.
-                foreach (ListViewItem item in sortedList.Values)
+                using (TextWriter textWriter = new StreamWriter(fileName))
                 {
-                    hPServerPropertiesList.HPServerList[serverCount++] = ((DataPack)item.Tag).Properties;
-                }
-                serializer.Serialize(textWriter, hPServerPropertiesList);
-                textWriter.Close();
+                    HPServerPropertiesList hPServerPropertiesList = new HPServerPropertiesList();
+                    // The array is sized to all items read, so filtered-out servers are saved as
+                    // well.
+                    hPServerPropertiesList.HPServerList = new HPServerProperties[sortedList.Values.Count];
 
-                SetStatusMessage(string.Format("Saved {0} entry(ies) to '{1}' file.", serverCount, fileName));
-                // Cleared only after Serialize and Close both succeed.
-                PropertyChanged = false;
+                    int serverCount = 0;
+                    // Items are written in sortedList key order, which is alphabetical by display
+                    // name.
+                    foreach (ListViewItem item in sortedList.Values)
+                    {
+                        hPServerPropertiesList.HPServerList[serverCount++] = ((DataPack)item.Tag).Properties;
+                    }
+                    serializer.Serialize(textWriter, hPServerPropertiesList);
+                    textWriter.Close();
+
+                    SetStatusMessage(string.Format("Saved {0} entry(ies) to '{1}' file.", serverCount, fileName));
+                    // Cleared only after Serialize and Close both succeed.
+                    PropertyChanged = false;
+                }
             }
             catch (Exception ex)
             {

@@ -58,10 +58,13 @@ namespace Integrity_MOM
                         cpToClip=true;
                         continue;
                     case "/path":
-                        specifiedPath = true;
-                        // Consumes the next argument as the folder that holds openssl.exe and
-                        // pubkey.pem.
-                        openSSLpath = sParms[++x];
+                        // Consumes the next argument, if there is one, as the folder that holds
+                        // openssl.exe and pubkey.pem.
+                        if (x + 1 < sParms.Length)
+                        {
+                            specifiedPath = true;
+                            openSSLpath = sParms[++x];
+                        }
                         continue;
                 }
             }

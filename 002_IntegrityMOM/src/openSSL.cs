@@ -89,13 +89,15 @@ namespace Integrity_MOM
         public openSSL()
         {
             //find installation folder
-            RegistryKey regKey  = Registry.LocalMachine.OpenSubKey("SOFTWARE\\MellaDor\\IXVEVO Server Management Packs for Operations Manager 2007", true);
+            RegistryKey regKey  = Registry.LocalMachine.OpenSubKey("SOFTWARE\\MellaDor\\IXVEVO Server Management Packs for Operations Manager 2007");
             if (regKey == null)
                 //try 64bit registry
-                regKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Wow6432Node\\MellaDor\\IXVEVO Server Management Packs for Operations Manager 2007", true);
+                regKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Wow6432Node\\MellaDor\\IXVEVO Server Management Packs for Operations Manager 2007");
             // No separator is inserted, so the stored InstallDirectory must end with a backslash
-            // for the subfolder to join correctly.
-            propInstallationFolder =   (string)regKey.GetValue("InstallDirectory")+"Tools\\Integrity\\IXVEVO SMH Certificate Tool\\";
+            // for the subfolder to join correctly. Without either key the folder stays unset until
+            // Program applies /path.
+            if (regKey != null)
+                propInstallationFolder =   (string)regKey.GetValue("InstallDirectory")+"Tools\\Integrity\\IXVEVO SMH Certificate Tool\\";
             propPrivateKey = "";
             propCertificateStatus = "";
             propEndDate = DateTime.Today;
@@ -217,7 +219,7 @@ namespace Integrity_MOM
         public int generateCertificate(int days)
         {
             //get hostname
-            RegistryKey regKey = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Control\\ComputerName\\ComputerName", true);
+            RegistryKey regKey = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Control\\ComputerName\\ComputerName");
             // The host name read here becomes the CN of the certificate subject.
             string hostName = (string)regKey.GetValue("ComputerName");
             //start and run openssl process
@@ -263,6 +265,7 @@ namespace Integrity_MOM
 
             //wait for save
             openSSLprocess.WaitForExit();
+            openSSLprocess.Close();
             //read key
             using (StreamReader readKey = File.OpenText(propInstallationFolder + "\\pubkey.pem"))
             {
@@ -410,6 +413,10 @@ namespace Integrity_MOM
                 // and skips building certificateData.
                 propExMessage = ex.Message;
                 return openSSL.ERR_OPENSSL_PUBLICKEYNOTVALID;
+            }
+            finally
+            {
+                openSSLprocess.Close();
             }
 
             // Issuer and validity are indented on their own lines; fields not found in the output
