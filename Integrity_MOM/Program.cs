@@ -14,7 +14,7 @@ namespace Integrity_MOM
     static class Program
     {
         ///<summary>
-        ///The main entry point for the apphcation.
+        ///The main entry point for the application.
         ///</summary>
         [STAThread]
         static void Main()

@@ -60,7 +60,7 @@ namespace Integrity_MOM
         /// Holds the full PEM text read from pubkey.pem; this is what the publicKey property
         /// returns.
         /// </summary>
-        private string propPrivateKey;
+        private string propPublicKey;
         private string propCertificateStatus;
         private DateTime propStartDate;
         private DateTime propEndDate;
@@ -98,7 +98,7 @@ namespace Integrity_MOM
             // Program applies /path.
             if (regKey != null)
                 propInstallationFolder =   (string)regKey.GetValue("InstallDirectory")+"Tools\\Integrity\\IXVEVO SMH Certificate Tool\\";
-            propPrivateKey = "";
+            propPublicKey = "";
             propCertificateStatus = "";
             propEndDate = DateTime.Today;
             propStartDate = DateTime.Today;
@@ -135,7 +135,7 @@ namespace Integrity_MOM
         /// </summary>
         public string publicKey
         {
-            get { return propPrivateKey; }
+            get { return propPublicKey; }
             set { }
         }
 
@@ -229,12 +229,12 @@ namespace Integrity_MOM
                 openSSLprocess = new Process();
         // openssl.exe is looked up in the installation folder; a missing file makes Start throw,
         // which is caught below as ERR_OPENSSL_RUN.
-        openSSLprocess.StartInfo.FileName = "" + propInstallationFolder + "\\openssl.exe";
+        openSSLprocess.StartInfo.FileName = propInstallationFolder + "\\openssl.exe";
         // -x509 makes req emit a self-signed certificate instead of a request, -nodes leaves the
         // key unencrypted, and with no -out the certificate goes to standard output; openssl.cnf
         // is resolved against the working directory set next. days is embedded as given, so
         // Program's correction of values at or below zero is the only range check.
-        openSSLprocess.StartInfo.Arguments = string.Format("req -new -x509 -days "+days+" -nodes -subj \"/C=US/ST=California/L=Palo Alto/O=MellaDor Company/OU=MellaDor Network Management Software/CN="+hostName+"\" -config openssl.cnf", new object[0]);
+        openSSLprocess.StartInfo.Arguments = string.Format("req -new -x509 -days "+days+" -nodes -subj \"/C=US/ST=California/L=Palo Alto/O=MellaDor Company/OU=MellaDor Network Management Software/CN="+hostName+"\" -config openssl.cnf");
                 openSSLprocess.StartInfo.WorkingDirectory = propInstallationFolder;
                 openSSLprocess.StartInfo.CreateNoWindow = true;
                 openSSLprocess.StartInfo.UseShellExecute = false;
@@ -249,7 +249,7 @@ namespace Integrity_MOM
             }
             
             string getLine = "";
-            string privateKey = "";
+            string publicKeyText = "";
             //save public key to file
             using (StreamWriter pubKey = File.CreateText(propInstallationFolder + "\\pubkey.pem"))
             {
@@ -269,13 +269,13 @@ namespace Integrity_MOM
             //read key
             using (StreamReader readKey = File.OpenText(propInstallationFolder + "\\pubkey.pem"))
             {
-                // Reading the file back after exit makes propPrivateKey match exactly what was
+                // Reading the file back after exit makes propPublicKey match exactly what was
                 // written. NO_ERR is returned whatever openssl's exit code, and empty output only
                 // shows up later, when loadPublicKey finds a zero-length file.
-                privateKey = readKey.ReadToEnd();
+                publicKeyText = readKey.ReadToEnd();
             }
-            //save private key to memory
-            propPrivateKey = privateKey;
+            //save public key to memory
+            propPublicKey = publicKeyText;
             //return ok
             return openSSL.NO_ERR;
 
@@ -284,12 +284,12 @@ namespace Integrity_MOM
         // load public key data from IXVEVO Systems Insight Key
         public int loadPublicKey()
         {
-            // Refreshes propPrivateKey from disk, so a certificate left by an earlier run is
+            // Refreshes propPublicKey from disk, so a certificate left by an earlier run is
             // picked up. A missing file and a zero-length file both give
-            // ERR_OPENSSL_PUBLICKEYNOTFOUND; in the empty case propPrivateKey has already been
+            // ERR_OPENSSL_PUBLICKEYNOTFOUND; in the empty case propPublicKey has already been
             // cleared.
-            string stringFileName = "" + propInstallationFolder + "\\pubkey.pem";
-            string privateKey = "";
+            string stringFileName = propInstallationFolder + "\\pubkey.pem";
+            string publicKeyText = "";
             //check if file is in folder
             if (!(File.Exists(stringFileName)))
             {
@@ -298,13 +298,13 @@ namespace Integrity_MOM
             //read key
             using (StreamReader readKey = File.OpenText(propInstallationFolder + "\\pubkey.pem"))
             {
-                privateKey = readKey.ReadToEnd();
+                publicKeyText = readKey.ReadToEnd();
             }
-            //save private key to memory
-            propPrivateKey = privateKey;
+            //save public key to memory
+            propPublicKey = publicKeyText;
 
             //check if key is valid
-            if (privateKey.Length == 0)
+            if (publicKeyText.Length == 0)
             {
                 return openSSL.ERR_OPENSSL_PUBLICKEYNOTFOUND;
             }
@@ -328,10 +328,10 @@ namespace Integrity_MOM
             try
             {
               openSSLprocess = new Process();
-                openSSLprocess.StartInfo.FileName = "" + propInstallationFolder + "\\openssl.exe";
+                openSSLprocess.StartInfo.FileName = propInstallationFolder + "\\openssl.exe";
               // x509 -text -noout prints the decoded fields without the PEM block; the path is
               // quoted because the installation folder may contain spaces.
-              openSSLprocess.StartInfo.Arguments = string.Format("x509 -text -noout -in \"" + propInstallationFolder + "\\pubkey.pem\"", new object[0]);
+              openSSLprocess.StartInfo.Arguments = string.Format("x509 -text -noout -in \"" + propInstallationFolder + "\\pubkey.pem\"");
               openSSLprocess.StartInfo.WorkingDirectory = propInstallationFolder;
               openSSLprocess.StartInfo.CreateNoWindow = true;
               openSSLprocess.StartInfo.UseShellExecute = false;
