@@ -501,7 +501,6 @@ namespace HPCustomDataManagement
             HPServerProperties props = new HPServerProperties();
 
             // read in every property
-            props = new HPServerProperties();
             // The display name comes from the object itself, not from its property list.
             props.DisplayName = mo.DisplayName;
 
@@ -636,16 +635,16 @@ namespace HPCustomDataManagement
                     // the last one wins. If none match, agentMon stays null, the PrincipalName
                     // lookup throws, and the outer catch ends the sync.
                     MonitoringObject agentMon = null;
-                    foreach (MonitoringObject monitoringObject1 in
+                    foreach (MonitoringObject parentObject in
                         ((DataPack)item.Tag).MonitoringObject.
                         GetParentMonitoringObjects())
                     {
-                        foreach (MonitoringClass monitoringClasses in
-                            monitoringObject1.GetMonitoringClasses())
+                        foreach (MonitoringClass parentClass in
+                            parentObject.GetMonitoringClasses())
                         {
-                            if (monitoringClasses.Name ==
+                            if (parentClass.Name ==
                                 "Microsoft.Windows.Computer")
-                                agentMon = monitoringObject1;
+                                agentMon = parentObject;
                         }
                     }
                     MonitoringClass seedClass =
@@ -669,7 +668,7 @@ namespace HPCustomDataManagement
                         seedClass.GetMonitoringProperty(
                         "PrincipalName")));
 
-                    MonitoringRelationshipClass cha_re = null;
+                    MonitoringRelationshipClass relationshipClass = null;
                     string relationshipClassName = "";
                     // The hosting relationship is chosen by a substring of the class's text form.
                     // A class matching neither substring throws, which the outer catch turns into
@@ -688,32 +687,32 @@ namespace HPCustomDataManagement
                     {
                         throw new Exception("Not supported IXVEVO Server class.");
                     }
-                    ReadOnlyCollection<MonitoringRelationshipClass> cha_rc =
+                    ReadOnlyCollection<MonitoringRelationshipClass> relationshipClasses =
                         this.omcManagementGroup.GetMonitoringRelationshipClasses(
                         relationshipClassName);
                     // Only the first relationship class returned for the name is used.
-                    foreach (MonitoringRelationshipClass mrc in cha_rc)
+                    foreach (MonitoringRelationshipClass mrc in relationshipClasses)
                     {
-                        cha_re = mrc;
+                        relationshipClass = mrc;
                         break;
                     }
 
-                    CustomMonitoringRelationshipObject cha_crx;
-                    cha_crx = new CustomMonitoringRelationshipObject(cha_re);
-                    cha_crx.SetSource(seedObject);
-                    cha_crx.SetTarget(myObject);
+                    CustomMonitoringRelationshipObject relationshipObject;
+                    relationshipObject = new CustomMonitoringRelationshipObject(relationshipClass);
+                    relationshipObject.SetSource(seedObject);
+                    relationshipObject.SetTarget(myObject);
 
                     // Each server is committed separately, so a failure on one does not undo the
                     // commits already made for earlier servers.
-                    IncrementalMonitoringDiscoveryData cha_oIDD;
-                    cha_oIDD =
+                    IncrementalMonitoringDiscoveryData discoveryData;
+                    discoveryData =
                         new IncrementalMonitoringDiscoveryData();
-                    cha_oIDD.Add(myObject);
-                    cha_oIDD.Add(cha_crx);
+                    discoveryData.Add(myObject);
+                    discoveryData.Add(relationshipObject);
                     try
                     {
                         // Commit the discovery data to Operations Manager
-                        cha_oIDD.Commit(this.omcMonitoringConnector);
+                        discoveryData.Commit(this.omcMonitoringConnector);
                         count++;
                     }
                     catch (Exception ex2)
@@ -753,7 +752,7 @@ namespace HPCustomDataManagement
         {
             try
             {
-                MonitoringClass proCl = null;
+                MonitoringClass familyClass = null;
                 // Clears the list, selection, sortedList and combobox, then resets the filter to
                 // "All". Without this a reconnect would add duplicate items, and sortedList would
                 // throw on the repeated keys.
@@ -790,18 +789,18 @@ namespace HPCustomDataManagement
                         "MellaDor.Servers.ProLiant.HPProLiantServer");
                     foreach (MonitoringClass mc in myHPServerClasses)
                     {
-                        proCl = mc;
+                        familyClass = mc;
                         break;
                     }
 
                     ReadOnlyCollection<MonitoringObject> monitoringObjectCollection =
-                        this.omcManagementGroup.GetMonitoringObjects(proCl);
+                        this.omcManagementGroup.GetMonitoringObjects(familyClass);
                     foreach (MonitoringObject mo in monitoringObjectCollection)
                     {
                         // Picks the first class of the object that is neither the base class nor
                         // the family class, which is the most specific model class. If there is
                         // none, the family class is kept.
-                        MonitoringClass subCl = proCl;
+                        MonitoringClass subCl = familyClass;
                         foreach (MonitoringClass mcC in mo.GetMonitoringClasses())
                         {
                             if (mcC.Name != "MellaDor.Servers.HPServer" &&
@@ -844,15 +843,15 @@ namespace HPCustomDataManagement
                         "MellaDor.Servers.Integrity.HPIntegrityServer");
                     foreach (MonitoringClass mc in myHPServerClasses)
                     {
-                        proCl = mc;
+                        familyClass = mc;
                         break;
                     }
 
                     ReadOnlyCollection<MonitoringObject> monitoringObjectCollection =
-                        this.omcManagementGroup.GetMonitoringObjects(proCl);
+                        this.omcManagementGroup.GetMonitoringObjects(familyClass);
                     foreach (MonitoringObject mo in monitoringObjectCollection)
                     {
-                        MonitoringClass subCl = proCl;
+                        MonitoringClass subCl = familyClass;
                         // This loop excludes only the base class, so subCl can be the family class
                         // itself if that class is listed first.
                         foreach (MonitoringClass mcC in mo.GetMonitoringClasses())
